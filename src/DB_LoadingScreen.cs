@@ -19,6 +19,7 @@ public class DB_LoadingScreen : MonoBehaviour
 	{
 		gameObject.SetActive(true);
 		isRequestDissapear = false;
+		minDisplayTimer = new CKitchenTimer(3f);
 	}
 	
 	public void DismissLoadingScreen()

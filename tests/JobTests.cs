@@ -44,6 +44,10 @@ public class JobTests
 			frames.Add((screen.gameObject.activeSelf, screen.loadingBar.fillAmount));
 		}
 		Assert.Equal(new[] { (true, 0.25f), (true, 0.5f), (true, 0.75f), (false, 1f), (false, 1f), (false, 0.75f) }, frames);
+		screen.DisplayLoadingScreen();
+		screen.DismissLoadingScreen();
+		screen.gameObject.SendMessage("Update");
+		Assert.True(screen.gameObject.activeSelf);
 	}
 
 	[Fact]
