@@ -22,8 +22,7 @@ public class StatsGraph : MonoBehaviour
             return;
         }
 
-        double n = timeSpan.TotalHours;
-        if (n == Mathf.Infinity)
+        if (timeSpan.TotalHours == Mathf.Infinity)
         {
             Debug.LogError("Number calculated too large to use.");
         }
